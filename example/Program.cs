@@ -1,4 +1,3 @@
-// Plays the engine's part, and the player's buttons by the words on the command line.
 using System;
 using UnityEngine;
 
@@ -8,8 +7,13 @@ var inter = new InterstitialAds();
 var video = new RewardedVideo { controller = menu };
 MonoBehaviour[] scripts = { menu, new InitializeAdmob(), banner, inter, video };
 
-foreach (var script in scripts)
-    script.SendMessage("Start");
+void Send(string message)
+{
+    foreach (var script in scripts)
+        script.SendMessage(message);
+}
+
+Send("Start");
 
 foreach (string word in args)
 {
@@ -22,11 +26,9 @@ foreach (string word in args)
     else if (word == "video")
         Console.WriteLine("ShowAds " + video.ShowAds());
 
-    foreach (var script in scripts)
-        script.SendMessage("Update");
+    Send("Update");
 
     Console.WriteLine($"AdsShowed {PlayerPrefs.GetInt("AdsShowed", 0)}, CanPlay {PlayerPrefs.GetInt("CanPlay", 0)}, mode panel {(menu.modePanel.activeSelf ? "open" : "closed")}");
 }
 
-foreach (var script in scripts)
-    script.SendMessage("OnDestroy");
+Send("OnDestroy");

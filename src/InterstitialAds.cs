@@ -36,6 +36,7 @@ public class InterstitialAds : MonoBehaviour
         {
             interstitial.Show();
             PlayerPrefs.SetInt("AdsShowed", 0);
+            RequestInterstitial();
         }
         else if (adsShowed < 2)
         {

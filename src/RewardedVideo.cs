@@ -19,6 +19,13 @@ public class RewardedVideo : MonoBehaviour
         RequestRewardedVideo();
     }
 
+    private void OnDestroy()
+    {
+        rewardBasedVideo.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+        rewardBasedVideo.OnAdClosed -= HandleRewardBasedVideoClosed;
+    }
+
     private void Update()
     {
         // The reward handler only sets this flag. PlayerPrefs and the menu change run here in

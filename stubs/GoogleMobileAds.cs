@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads plugin: an ad loads at once; each call prints a line, the player's screen.
+// Stand-in for the Google Mobile Ads plugin: an ad loads at once; each call prints a line.
 using System;
 
 namespace GoogleMobileAds.Api;
@@ -13,16 +13,16 @@ public class AdRequest
     {
         public AdRequest Build()
         {
-            return new AdRequest();
+            return new();
         }
     }
 }
 
-public class Reward : EventArgs
+public class Reward
 {
 }
 
-public class AdFailedToLoadEventArgs : EventArgs
+public class AdFailedToLoadEventArgs
 {
 }
 
@@ -39,15 +39,10 @@ public class Ad
     protected string name;
     private bool loaded;
 
-    protected void Print(string what)
-    {
-        Console.WriteLine(name + " " + what);
-    }
-
     public void LoadAd(AdRequest request)
     {
         loaded = true;
-        Print("loaded");
+        Console.WriteLine(name + " loaded");
     }
 
     public bool IsLoaded()
@@ -58,12 +53,12 @@ public class Ad
     public virtual void Show()
     {
         loaded = false;
-        Print("shown");
+        Console.WriteLine(name + " shown");
     }
 
     public void Destroy()
     {
-        Print("destroyed");
+        Console.WriteLine(name + " destroyed");
     }
 }
 
@@ -74,14 +69,9 @@ public class BannerView : Ad
         name = $"Banner {id} {size} {position}";
     }
 
-    public override void Show()
-    {
-        Print("shown");
-    }
-
     public void Hide()
     {
-        Print("hidden");
+        Console.WriteLine(name + " hidden");
     }
 }
 
@@ -98,7 +88,7 @@ public class RewardBasedVideoAd : Ad
     public static readonly RewardBasedVideoAd Instance = new();
     public event EventHandler<Reward> OnAdRewarded;
     public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
-    public event EventHandler<EventArgs> OnAdClosed;
+    public event EventHandler OnAdClosed;
 
     public void LoadAd(AdRequest request, string id)
     {

@@ -28,7 +28,7 @@ public static class PlayerPrefs
 
     public static int GetInt(string key, int defaultValue)
     {
-        return ints.TryGetValue(key, out int value) ? value : defaultValue;
+        return ints.GetValueOrDefault(key, defaultValue);
     }
 
     public static void SetInt(string key, int value)

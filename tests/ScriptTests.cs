@@ -1,12 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class ScriptTests
 {
-    private readonly StringWriter screen = new StringWriter();
+    private readonly StringWriter screen = new();
 
     public ScriptTests()
     {
@@ -33,20 +32,20 @@ public class ScriptTests
     }
 
     [Fact]
-    public void EveryThirdShowInterShowsTheAdThenNoneIsLoaded()
+    public void EveryThirdShowInterShowsTheAdAndLoadsTheNext()
     {
         var inter = new InterstitialAds();
         inter.SendMessage("Start");
-        var counts = new List<int>();
+        var counts = new int[6];
         for (int i = 0; i < 6; i++)
         {
             inter.ShowInter();
-            counts.Add(PlayerPrefs.GetInt("AdsShowed", 0));
+            counts[i] = PlayerPrefs.GetInt("AdsShowed", 0);
         }
         inter.SendMessage("OnDestroy");
-        Assert.Equal(new[] { 1, 2, 0, 1, 2, 2 }, counts);
+        Assert.Equal(new[] { 1, 2, 0, 1, 2, 0 }, counts);
         string ad = "Interstitial YOUR_INTERSTITIAL_AD_UNIT_ID ";
-        Assert.Equal($"{ad}loaded\n{ad}shown\n{ad}destroyed\n", screen.ToString());
+        Assert.Equal($"{ad}loaded\n{ad}shown\n{ad}loaded\n{ad}shown\n{ad}loaded\n{ad}destroyed\n", screen.ToString());
     }
 
     [Fact]
@@ -60,6 +59,10 @@ public class ScriptTests
         video.SendMessage("Update");
         Assert.Equal(2, PlayerPrefs.GetInt("CanPlay", 0));
         Assert.True(menu.modePanel.activeSelf);
-        Assert.True(video.ShowAds());
+        video.SendMessage("OnDestroy");
+        video = new RewardedVideo();
+        video.SendMessage("Start");
+        video.ShowAds();
+        Assert.Matches("shown\n.* loaded\n$", screen.ToString());
     }
 }
