@@ -12,9 +12,9 @@ public class RewardedVideo : MonoBehaviour
     {
         rewardBasedVideo = RewardBasedVideoAd.Instance;
 
-        rewardBasedVideo.OnAdRewarded += this.HandleRewardBasedVideoRewarded;
+        rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
         rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
-        rewardBasedVideo.OnAdClosed += this.HandleRewardBasedVideoClosed;
+        rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
 
         RequestRewardedVideo();
     }
